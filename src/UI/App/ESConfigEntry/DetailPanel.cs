@@ -1,4 +1,3 @@
-using Ice.Contracts;
 using Ice.Lib.Framework;
 using System;
 using System.ComponentModel;

@@ -5,7 +5,6 @@ namespace Ice.UI.App.ESConfigEntry {
     using Ice.Lib;
     using Ice.Lib.Searches;
     using Ice.Lib.Framework;
-    using Ice.Lib.ExtendedProperties;
     using Ice.BO;
     using System.Data;
     using System.Drawing;
@@ -734,14 +733,14 @@ namespace Ice.UI.App.ESConfigEntry {
         protected override void OnClickNew() {
             GetNew();
             // After GetNew, focus goes to whichever tab is showing: the key box in the detail
-            // panel, or the KeyID cell of the active grid row in the list.
+            // panel, or the ESServer cell of the active grid row in the list.
             if (this.mainPanel1.baseDockManager.PaneFromControl(this.mainPanel1.detailPanel1).IsSelectedTab) {
                 this.mainPanel1.detailPanel1.txtESServer.Focus();
             }
             if (this.mainPanel1.baseDockManager.PaneFromControl(this.mainPanel1.listPanel1).IsSelectedTab) {
                 this.mainPanel1.listPanel1.GrdList.Focus();  
                 // This assumes GetNew left an active row in the grid.
-                this.mainPanel1.listPanel1.GrdList.ActiveRow.Cells["KeyID"].Activate();
+                this.mainPanel1.listPanel1.GrdList.ActiveRow.Cells["ESServer"].Activate();
                 this.mainPanel1.listPanel1.GrdList.PerformAction(Infragistics.Win.UltraWinGrid.UltraGridAction.EnterEditMode, false, false);
             }
         }

@@ -5,13 +5,8 @@ using Ice.UI.App.ESConfigEntry.Resources;
 using Ice.Lib;
 using Ice.Lib.Framework;
 using Ice.Lib.Searches;
-using Ice.Lib.Customization;
-using Ice.Lib.ExtendedProps;
-using Ice.Lib.DashboardAdapter;
 using Ice.BO;
 using Ice.Adapters;
-using Ice.Contracts;
-using Ice.Contracts.BO;
 using System.Data;
 
 
