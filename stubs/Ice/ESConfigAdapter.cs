@@ -47,7 +47,7 @@ namespace Ice.Adapters
         public bool GetByID(string esServer)
         {
             server = Read(dataFile);
-            DataRow row = Stored.FirstOrDefault(stored => stored.ESServer == esServer);
+            DataRow row = Find(esServer);
             if (row == null) throw new KeyNotFoundException($"ES Server {esServer} is not on file.");
             ESConfigData.ESConfig.Clear();
             ESConfigData.ESConfig.ImportRow(row);
@@ -72,7 +72,7 @@ namespace Ice.Adapters
             foreach (ESConfigDSDataSet.ESConfigRow row in changed)
             {
                 if (string.IsNullOrEmpty(row.ESServer)) throw new InvalidOperationException("ES Server is required.");
-                if (row.RowState == DataRowState.Added && Stored.Any(stored => stored.ESServer == row.ESServer))
+                if (row.RowState == DataRowState.Added && Find(row.ESServer) != null)
                     throw new DuplicateNameException($"ES Server {row.ESServer} already exists.");
             }
             foreach (ESConfigDSDataSet.ESConfigRow row in changed)
@@ -112,7 +112,7 @@ namespace Ice.Adapters
                 form.Controls.AddRange(new Control[] { list, ok });
                 form.AcceptButton = ok;
                 if (form.ShowDialog() == DialogResult.OK && list.SelectedItem != null)
-                    callback(new SearchResults(Stored.First(row => row.ESServer == (string)list.SelectedItem)));
+                    callback(new SearchResults(Find((string)list.SelectedItem)));
             }
         }
 
@@ -134,7 +134,9 @@ namespace Ice.Adapters
         }
 
         private DataRow StoredOf(DataRow row) =>
-            row.RowState == DataRowState.Added ? null : Stored.FirstOrDefault(stored => stored.ESServer == (string)row["ESServer", DataRowVersion.Original]);
+            row.RowState == DataRowState.Added ? null : Find((string)row["ESServer", DataRowVersion.Original]);
+
+        private ESConfigDSDataSet.ESConfigRow Find(string esServer) => Stored.FirstOrDefault(row => row.ESServer == esServer);
 
         /// <summary>Reads the records afresh, so that every call sees what the file holds now.</summary>
         private static ESConfigDSDataSet Read(string file)
