@@ -70,6 +70,13 @@ namespace Tests
 
         public void Type(string name, string text) => Run(() => Get<Control>(name).Text = text);
 
+        /// <summary>Types into the grid's current cell as the user does, where the cell takes an edit.</summary>
+        public void TypeInGrid(string text) => Run(() =>
+        {
+            if (Grid.IsCurrentCellInEditMode || Grid.BeginEdit(true)) Grid.EditingControl.Text = text;
+            Grid.EndEdit();
+        });
+
         /// <summary>Leaves the control as the user does; true when its Validating handlers keep the focus there.</summary>
         public bool Leave(string name)
         {

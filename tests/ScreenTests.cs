@@ -22,6 +22,10 @@ namespace Tests
                     screen.Grid.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).OrderBy(c => c.DisplayIndex).Select(c => c.HeaderText));
                 Assert.Equal("search-a", screen.Tree.Nodes.Cast<TreeNode>().Single().Text);
                 Assert.Equal(new[] { false, false, false, false, true }, new[] { "NewTool", "DeleteTool", "ClearTool", "PrimarySearchTool", "SaveTool" }.Select(key => screen.Tool(key).Enabled));
+                screen.Grid.CurrentCell = screen.Grid.Rows[0].Cells["ESServer"];
+                screen.TypeInGrid("renamed");
+                screen.Click("SaveTool");
+                Assert.Equal(new[] { "search-a", "search-b", "search-c" }, screen.Stored().Keys.OrderBy(key => key));
                 Assert.Empty(screen.Messages);
             }
         }
@@ -103,6 +107,10 @@ namespace Tests
                 screen.Press(screen.Grid, Keys.Delete);
                 Assert.Equal(new[] { "search-b", "search-c" }, screen.Stored().Keys.OrderBy(key => key));
                 Assert.Empty(screen.Grid.Rows);
+                Assert.Equal(new[] { "", "" }, new[] { "txtESServer", "neMaxIndex" }.Select(screen.Field));
+                Assert.False(screen.Get<CheckBox>("chkIndexRebuild").Checked);
+                Assert.False(screen.Get<TextBox>("txtESServer").ReadOnly);
+                Assert.False(screen.Leave("txtESServer"));
                 Assert.Empty(screen.Messages);
             }
         }
@@ -144,7 +152,7 @@ namespace Tests
                 Assert.Equal("", screen.Field("txtESServer"));
                 Assert.Equal(new[] { "1", "1", "1" }, new[] { "neSupportedIndex", "neMaxIndex", "neBAQQueryTimeOut" }.Select(screen.Field));
                 Assert.False(screen.Get<TextBox>("txtESServer").ReadOnly);
-                screen.Type("txtESServer", "search-d");
+                screen.TypeInGrid("search-d");
                 screen.Click("SaveTool");
                 Assert.Equal("1", screen.Stored()["search-d"]["SupportedIndex"]);
                 Assert.Empty(screen.Messages);

@@ -85,6 +85,8 @@ namespace Ice.Lib.Framework
                 {
                     grid.DataMember = "";
                     grid.DataSource = view.Source;
+                    grid.CellBeginEdit += (sender, e) => e.Cancel = IsReadOnly(view.dataView.Table.Columns[grid.Columns[e.ColumnIndex].DataPropertyName],
+                        ((DataRowView)grid.Rows[e.RowIndex].DataBoundItem).Row);
                 }
                 else if (control is ComboBox combo)
                 {
@@ -98,6 +100,7 @@ namespace Ice.Lib.Framework
                 {
                     string property = control is UltraNumericEditor ? "Value" : control is CheckBox ? "Checked" : "Text";
                     control.DataBindings.Add(property, view.Source, binding[1], true, DataSourceUpdateMode.OnPropertyChanged);
+                    view.Source.ListChanged += (sender, e) => { if (!view.HasRow) Empty(control); };
                     if (!true.Equals(view.dataView.Table.Columns[binding[1]].ExtendedProperties["ReadOnly"]) || !(control is TextBoxBase field)) continue;
                     readOnlyFields.Add(new KeyValuePair<TextBoxBase, EpiDataView>(field, view));
                     view.Source.ListChanged += (sender, e) => RefreshReadOnly();
@@ -114,6 +117,17 @@ namespace Ice.Lib.Framework
                 DataRow row = field.Value.CurrentRow;
                 field.Key.ReadOnly = row != null && row.RowState != DataRowState.Added;
             }
+        }
+
+        /// <summary>The grid's cell of a read-only column takes an edit only in a new row.</summary>
+        private static bool IsReadOnly(DataColumn column, DataRow row) =>
+            true.Equals(column.ExtendedProperties["ReadOnly"]) && row.RowState != DataRowState.Added;
+
+        /// <summary>A control bound to a view without a row shows no value.</summary>
+        private static void Empty(Control control)
+        {
+            if (control is CheckBox check) check.Checked = false;
+            else control.Text = "";
         }
 
         private static void ShowErrors(Action action)
