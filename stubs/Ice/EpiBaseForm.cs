@@ -85,8 +85,8 @@ namespace Ice.Lib.Framework
                 {
                     grid.DataMember = "";
                     grid.DataSource = view.Source;
-                    grid.CellBeginEdit += (sender, e) => e.Cancel = IsReadOnly(view.dataView.Table.Columns[grid.Columns[e.ColumnIndex].DataPropertyName],
-                        ((DataRowView)grid.Rows[e.RowIndex].DataBoundItem).Row);
+                    grid.CellBeginEdit += (sender, e) => e.Cancel = IsReadOnly(view.dataView.Table.Columns[grid.Columns[e.ColumnIndex].DataPropertyName])
+                        && IsLocked(((DataRowView)grid.Rows[e.RowIndex].DataBoundItem).Row);
                 }
                 else if (control is ComboBox combo)
                 {
@@ -101,7 +101,7 @@ namespace Ice.Lib.Framework
                     string property = control is UltraNumericEditor ? "Value" : control is CheckBox ? "Checked" : "Text";
                     control.DataBindings.Add(property, view.Source, binding[1], true, DataSourceUpdateMode.OnPropertyChanged);
                     view.Source.ListChanged += (sender, e) => { if (!view.HasRow) Empty(control); };
-                    if (!true.Equals(view.dataView.Table.Columns[binding[1]].ExtendedProperties["ReadOnly"]) || !(control is TextBoxBase field)) continue;
+                    if (!IsReadOnly(view.dataView.Table.Columns[binding[1]]) || !(control is TextBoxBase field)) continue;
                     readOnlyFields.Add(new KeyValuePair<TextBoxBase, EpiDataView>(field, view));
                     view.Source.ListChanged += (sender, e) => RefreshReadOnly();
                     view.Source.PositionChanged += (sender, e) => RefreshReadOnly();
@@ -109,19 +109,15 @@ namespace Ice.Lib.Framework
             }
         }
 
-        /// <summary>A read-only column's field stays editable while there is no row or the row is new.</summary>
         private void RefreshReadOnly()
         {
-            foreach (var field in readOnlyFields)
-            {
-                DataRow row = field.Value.CurrentRow;
-                field.Key.ReadOnly = row != null && row.RowState != DataRowState.Added;
-            }
+            foreach (var field in readOnlyFields) field.Key.ReadOnly = IsLocked(field.Value.CurrentRow);
         }
 
-        /// <summary>The grid's cell of a read-only column takes an edit only in a new row.</summary>
-        private static bool IsReadOnly(DataColumn column, DataRow row) =>
-            true.Equals(column.ExtendedProperties["ReadOnly"]) && row.RowState != DataRowState.Added;
+        private static bool IsReadOnly(DataColumn column) => true.Equals(column.ExtendedProperties["ReadOnly"]);
+
+        /// <summary>A read-only column's field or grid cell stays editable while there is no row or the row is new.</summary>
+        private static bool IsLocked(DataRow row) => row != null && row.RowState != DataRowState.Added;
 
         /// <summary>A control bound to a view without a row shows no value.</summary>
         private static void Empty(Control control)
