@@ -76,6 +76,9 @@ namespace Tests
                 File.WriteAllText(screen.DataFile, Screen.ThreeRecords.Replace("<SupportedIndex>5<", "<SupportedIndex>6<"));
                 screen.Click("RefreshTool");
                 Assert.Equal("6", screen.Field("neSupportedIndex"));
+                File.WriteAllText(screen.DataFile, Screen.ThreeRecords.Replace("<SupportedIndex>5<", "<SupportedIndex>8<"));
+                screen.Click("RefreshTool");
+                Assert.Equal("8", screen.Field("neSupportedIndex"));
                 Assert.Empty(screen.Messages);
             }
         }

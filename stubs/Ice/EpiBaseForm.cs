@@ -2,6 +2,7 @@
 // screen's controls to the transaction's views when it loads and routes the standard tools.
 using System;
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
 using Ice.Lib.Searches;
@@ -85,6 +86,8 @@ namespace Ice.Lib.Framework
                 {
                     grid.DataMember = "";
                     grid.DataSource = view.Source;
+                    // A cell edit ends before a refetch clears the rows away under it.
+                    view.dataView.Table.TableClearing += (sender, e) => grid.EndEdit();
                     grid.CellBeginEdit += (sender, e) => e.Cancel = IsReadOnly(view.dataView.Table.Columns[grid.Columns[e.ColumnIndex].DataPropertyName])
                         && IsLocked(((DataRowView)grid.Rows[e.RowIndex].DataBoundItem).Row);
                 }
@@ -99,7 +102,14 @@ namespace Ice.Lib.Framework
                 else if (view.dataView.Table.Columns.Contains(binding[1]))
                 {
                     string property = control is UltraNumericEditor ? "Value" : control is CheckBox ? "Checked" : "Text";
-                    control.DataBindings.Add(property, view.Source, binding[1], true, DataSourceUpdateMode.OnPropertyChanged);
+                    Binding bound = control.DataBindings.Add(property, view.Source, binding[1], true, DataSourceUpdateMode.Never);
+                    // A value goes to the row only when it differs from the row's, so showing a record leaves it unchanged.
+                    EventHandler push = (sender, e) =>
+                    {
+                        object value = TypeDescriptor.GetProperties(control)[property].GetValue(control);
+                        if (view.HasRow && Convert.ToString(view.CurrentRow[binding[1]]) != Convert.ToString(value)) bound.WriteValue();
+                    };
+                    if (control is CheckBox check) check.CheckedChanged += push; else control.TextChanged += push;
                     view.Source.ListChanged += (sender, e) => { if (!view.HasRow) Empty(control); };
                     if (!IsReadOnly(view.dataView.Table.Columns[binding[1]]) || !(control is TextBoxBase field)) continue;
                     readOnlyFields.Add(new KeyValuePair<TextBoxBase, EpiDataView>(field, view));

@@ -169,8 +169,8 @@ namespace Ice.UI.App.ESConfigEntry
 
                 try
                 {
-                    // Check if data can be undone
-                    if (View.dataView.Table.DataSet.HasChanges() && OnUndo())
+                    // Refetch when nothing is unsaved, or once the changes are undone
+                    if (!View.dataView.Table.DataSet.HasChanges() || OnUndo())
                     {
                         using (PushDisposableStatusText(Ice.Lib.Framework.EpiString.GetString("retrievingData"), true))
                         {
