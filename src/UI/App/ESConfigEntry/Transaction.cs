@@ -42,8 +42,8 @@ namespace Ice.UI.App.ESConfigEntry
                 return;
             }
 
-            (this.View as EpiDataView).dataView = new System.Data.DataView(adapter.ESConfigData.ESConfig);
-            Add("ESConfig", (this.View as EpiDataView));
+            View.dataView = new System.Data.DataView(adapter.ESConfigData.ESConfig);
+            Add("ESConfig", View);
             //Get the ProdCode from the session
             Ice.Core.Session session = Session as Ice.Core.Session;
             if (session != null)
@@ -90,7 +90,7 @@ namespace Ice.UI.App.ESConfigEntry
             // The new row is taken to be the last one in the view: with three rows, Count - 1
             // gives index 2.
             bool newAdded = adapter.GetNewESConfig();
-            (View as EpiDataView).Notify(new EpiNotifyArgs(this,(View as EpiDataView).dataView.Count - 1, EpiTransaction.NotifyType.Initialize));
+            View.Notify(new EpiNotifyArgs(this,View.dataView.Count - 1, EpiTransaction.NotifyType.Initialize));
             return newAdded;
         }
         #endregion //Functions
@@ -110,7 +110,7 @@ namespace Ice.UI.App.ESConfigEntry
             try
             {
                 // When this throws, adapter.Update is skipped and the error is shown below.
-                string rowMod = View[View.Row].RowMod; // Eval the property to get an error message if no grid Row
+                _ = View[View.Row].RowMod; // Eval the property to get an error message if no grid Row
                 adapter.Update();
             }
             catch (Exception ex)
@@ -175,9 +175,8 @@ namespace Ice.UI.App.ESConfigEntry
                         using (PushDisposableStatusText(Ice.Lib.Framework.EpiString.GetString("retrievingData"), true))
                         {
                             // Refetches the current record by its ESServer key.
-                            Ice.BO.ESConfigDSDataSet.ESConfigRow row = View[View.Row];
                             //try a get by id
-                            adapter.GetByID(row.ESServer);
+                            adapter.GetByID(View[View.Row].ESServer);
                             NotifyAll();
                         }
 
