@@ -77,12 +77,12 @@ namespace Ice.UI.App.ESConfigEntry {
             this.navControl.EpiCombo.SetColumnFilter(new string[] {"ESServer"});
 
             // Grid events
-			((Infragistics.Win.UltraWinGrid.UltraGrid)this.mainPanel1.listPanel1.GrdList).BeforeRowInsert += new Infragistics.Win.UltraWinGrid.BeforeRowInsertEventHandler(this.beforeRowInsert);
-			((System.Windows.Forms.Control)this.mainPanel1.listPanel1.GrdList).KeyDown += new System.Windows.Forms.KeyEventHandler(this.grid_KeyDown);
-			((Infragistics.Win.UltraWinGrid.UltraGrid)this.mainPanel1.listPanel1.GrdList).BeforeRowsDeleted += new Infragistics.Win.UltraWinGrid.BeforeRowsDeletedEventHandler(this.grid_BeforeRowsDeleted);
+			this.mainPanel1.listPanel1.GrdList.BeforeRowInsert += new Infragistics.Win.UltraWinGrid.BeforeRowInsertEventHandler(this.beforeRowInsert);
+			this.mainPanel1.listPanel1.GrdList.KeyDown += new System.Windows.Forms.KeyEventHandler(this.grid_KeyDown);
+			this.mainPanel1.listPanel1.GrdList.BeforeRowsDeleted += new Infragistics.Win.UltraWinGrid.BeforeRowsDeletedEventHandler(this.grid_BeforeRowsDeleted);
 			
 			// DetailPanel Detail TextBox (multi-table)
-			((System.Windows.Forms.Control)this.mainPanel1.detailPanel1.txtESServer).Validating += new System.ComponentModel.CancelEventHandler(this.KeyFieldValidating);
+			this.mainPanel1.detailPanel1.txtESServer.Validating += new System.ComponentModel.CancelEventHandler(this.KeyFieldValidating);
 
             this.retrieverSet = new Ice.Lib.Framework.EpiRetrievalSequencer(this.trans);
         }
@@ -107,10 +107,10 @@ namespace Ice.UI.App.ESConfigEntry {
             // message is shown and disposal still goes on.
             if (disposing) {
                 try {
-                    ((System.Windows.Forms.Control)this.mainPanel1.detailPanel1.txtESServer).Validating -= new System.ComponentModel.CancelEventHandler(this.KeyFieldValidating);
-                    ((Infragistics.Win.UltraWinGrid.UltraGrid)this.mainPanel1.listPanel1.GrdList).BeforeRowsDeleted -= new Infragistics.Win.UltraWinGrid.BeforeRowsDeletedEventHandler(this.grid_BeforeRowsDeleted);
-                    ((System.Windows.Forms.Control)this.mainPanel1.listPanel1.GrdList).KeyDown -= new System.Windows.Forms.KeyEventHandler(this.grid_KeyDown);
-                    ((Infragistics.Win.UltraWinGrid.UltraGrid)this.mainPanel1.listPanel1.GrdList).BeforeRowInsert -= new Infragistics.Win.UltraWinGrid.BeforeRowInsertEventHandler(this.beforeRowInsert);
+                    this.mainPanel1.detailPanel1.txtESServer.Validating -= new System.ComponentModel.CancelEventHandler(this.KeyFieldValidating);
+                    this.mainPanel1.listPanel1.GrdList.BeforeRowsDeleted -= new Infragistics.Win.UltraWinGrid.BeforeRowsDeletedEventHandler(this.grid_BeforeRowsDeleted);
+                    this.mainPanel1.listPanel1.GrdList.KeyDown -= new System.Windows.Forms.KeyEventHandler(this.grid_KeyDown);
+                    this.mainPanel1.listPanel1.GrdList.BeforeRowInsert -= new Infragistics.Win.UltraWinGrid.BeforeRowInsertEventHandler(this.beforeRowInsert);
                 } catch {
                     EpiMessageBox.Show(EpiString.GetString("EventDeregError") + this.Name);
                 }
@@ -773,7 +773,7 @@ namespace Ice.UI.App.ESConfigEntry {
         /// can be typed.
         /// </summary>
         private void Undo() {
-		    ((EpiSingleViewTransaction)trans).OnUndo();
+		    trans.OnUndo();
 		    // if form was cleared due cancel we need to set it on edit mode
 		    if(this.mainPanel1.detailPanel1.txtESServer.Text == "")
 		    {
@@ -784,27 +784,27 @@ namespace Ice.UI.App.ESConfigEntry {
 		#endregion
         #region EpiTransaction extended toolbar events
 		protected override void OnClickRefresh() {
-		    ((EpiSingleViewTransaction)this.trans).OnRefresh();
+		    this.trans.OnRefresh();
 		}
 		protected override void OnClickSave() {
-		    ((EpiSingleViewTransaction)this.trans).OnUpdate();
+		    this.trans.OnUpdate();
 		}
 		protected override void OnClickUndo() {
 		    this.Undo();
 		}
 		protected override void OnClickDelete() {
-		    ((EpiSingleViewTransaction)this.trans).OnDelete();
+		    this.trans.OnDelete();
 		}
 		/// <summary>
 		/// Search results load as a single row set.
 		/// </summary>
 		protected override void OnClickSearch(Ice.Lib.Searches.SearchOptions options) {
 			options.DataSetMode = Ice.Lib.Searches.DataSetMode.SingleRowSet;
-			((EpiSingleViewTransaction)this.trans).OnShowSearch(options, null);
+			this.trans.OnShowSearch(options, null);
 		}
 		protected override void OnClickClear() {
 		    // The key box is cleared only when the transaction reports the datasets were cleared.
-		    if (((EpiSingleViewTransaction)this.trans).OnClearDataSets()) {
+		    if (this.trans.OnClearDataSets()) {
 				this.mainPanel1.detailPanel1.txtESServer.Text = "";
 			    if (this.mainPanel1.baseDockManager.PaneFromControl(this.mainPanel1.detailPanel1).IsSelectedTab) {
 					this.mainPanel1.detailPanel1.txtESServer.Focus();
@@ -820,7 +820,7 @@ namespace Ice.UI.App.ESConfigEntry {
 		/// </summary>
 		private void KeyFieldValidating(object sender, System.ComponentModel.CancelEventArgs e) {
 						if (this.mainPanel1.detailPanel1.txtESServer.Value != System.DBNull.Value && this.mainPanel1.detailPanel1.txtESServer.Value != null && !String.IsNullOrEmpty(this.mainPanel1.detailPanel1.txtESServer.Value.ToString())) {
-							e.Cancel = !((EpiSingleViewTransaction) this.trans).OnValidateKeyField(this.mainPanel1.detailPanel1.txtESServer);
+							e.Cancel = !this.trans.OnValidateKeyField(this.mainPanel1.detailPanel1.txtESServer);
 	} else {
 					  e.Cancel = false;
                       }
@@ -832,7 +832,7 @@ namespace Ice.UI.App.ESConfigEntry {
 		/// </summary>
 		private void grid_BeforeRowsDeleted(object sender, Infragistics.Win.UltraWinGrid.BeforeRowsDeletedEventArgs e) {
 			e.Cancel = true;
-			((EpiSingleViewTransaction) this.trans).OnDelete();
+			this.trans.OnDelete();
 		}
 		
 		/// <summary>
@@ -843,7 +843,7 @@ namespace Ice.UI.App.ESConfigEntry {
 		protected override void OnClosing(System.ComponentModel.CancelEventArgs e)
         {
             this.trans.SetCurrentEvent(TransactionEvent.FormIsClosing);
-            if(!((EpiSingleViewTransaction)this.trans).OnUpdate())
+            if(!this.trans.OnUpdate())
             {    
                 e.Cancel = true;
             }
